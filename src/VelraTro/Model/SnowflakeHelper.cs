@@ -1,0 +1,6 @@
+namespace VelraTro.Model;
+
+public static class SnowflakeHelper
+{
+    public static long GetId() => IdWorker.Default().NextId();
+}
