@@ -16,7 +16,7 @@ namespace System
         /// </summary>
         /// <param name="point">单个点。</param>
         /// <exception cref="ArgumentNullException">point 不能为 null。</exception>
-        public static NetTopologySuite.Geometries.Point ToGeoPoint(this global::VelraTro.Model.Point point)
+        public static NetTopologySuite.Geometries.Point ToGeoPoint(this global::System.Point point)
         {
             if (point == null)
             {
@@ -34,7 +34,7 @@ namespace System
         /// </summary>
         /// <param name="fences">坐标点集合。</param>
         /// <exception cref="ArgumentNullException">fences 不能为 null 或 empty。</exception>
-        public static NetTopologySuite.Geometries.Polygon ToGeoPolygon(this IEnumerable<global::VelraTro.Model.Point> fences)
+        public static NetTopologySuite.Geometries.Polygon ToGeoPolygon(this IEnumerable<global::System.Point> fences)
         {
             if (!fences.HasVal())
             {
@@ -64,7 +64,7 @@ namespace System
         /// </summary>
         /// <param name="lines">坐标点列表。</param>
         /// <exception cref="ArgumentNullException">lines 不能为 null 或 empty。</exception>
-        public static NetTopologySuite.Geometries.LineString ToGeoLineString(this IEnumerable<global::VelraTro.Model.Point> lines)
+        public static NetTopologySuite.Geometries.LineString ToGeoLineString(this IEnumerable<global::System.Point> lines)
         {
             if (!lines.HasVal())
             {
@@ -92,9 +92,9 @@ namespace System
         {
             NetTopologySuite.Geometries.Geometry geo = geometry switch
             {
-                global::VelraTro.Model.Point point => point.ToGeoPoint(),
-                global::VelraTro.Model.Polygon areas => areas.ToGeoPolygon(),
-                global::VelraTro.Model.LineString paths => paths.ToGeoLineString(),
+                global::System.Point point => point.ToGeoPoint(),
+                global::System.Polygon areas => areas.ToGeoPolygon(),
+                global::System.LineString paths => paths.ToGeoLineString(),
                 _ => throw new ArgumentException("Unsupported geometry type"),
             };
 
@@ -120,19 +120,19 @@ namespace System
 
             var reader = new WKBReader();
 
-            if (typeof(T) == typeof(global::VelraTro.Model.Point))
+            if (typeof(T) == typeof(global::System.Point))
             {
                 var geometry = (NetTopologySuite.Geometries.Point)reader.Read(wkbBytes);
                 geometry.SRID = srid;
                 return (T)(object)geometry.ToPoint();
             }
-            else if (typeof(T) == typeof(global::VelraTro.Model.Polygon))
+            else if (typeof(T) == typeof(global::System.Polygon))
             {
                 var geometry = (NetTopologySuite.Geometries.Polygon)reader.Read(wkbBytes);
                 geometry.SRID = srid;
                 return (T)(object)geometry.ToPolygon();
             }
-            else if (typeof(T) == typeof(global::VelraTro.Model.LineString))
+            else if (typeof(T) == typeof(global::System.LineString))
             {
                 var geometry = (NetTopologySuite.Geometries.LineString)reader.Read(wkbBytes);
                 geometry.SRID = srid;

@@ -2,7 +2,7 @@ namespace System;
 
 public static class StringExtentions
 {
-    public static bool IsNullOrWhiteSpace(this string helper)
+    public static bool IsNullOrWhiteSpace(string helper)
     {
         return helper == null || string.IsNullOrEmpty(helper.Trim());
     }

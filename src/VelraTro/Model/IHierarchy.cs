@@ -23,3 +23,11 @@ public interface IHierarchy<TKey> : IEntity
     [DisplayName("父级 Id")]
     TKey ParentId { get; set; }
 }
+
+/// <summary>
+/// 结构化接口（long 类型的 Key）<br />
+/// Hierarchy interface keyed by long
+/// </summary>
+public interface IHierarchy : IHierarchy<long>
+{
+}

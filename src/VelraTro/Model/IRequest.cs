@@ -1,0 +1,9 @@
+namespace VelraTro.Model;
+
+/// <summary>
+/// 请求参数接口<br />
+/// Request marker interface
+/// </summary>
+public interface IRequest
+{
+}
