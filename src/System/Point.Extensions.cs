@@ -34,7 +34,7 @@ public class Point : Point<double>, IGeometry, VelraTro.Model.IEntity
     public override bool IsEmpty()
     {
         if (this.X == 0 && this.Y == 0)
-            if (this.Z == double.NaN && this.M == double.NaN) { return true; }
+            if (double.IsNaN(this.Z ?? double.NaN) && double.IsNaN(this.M ?? double.NaN)) { return true; }
         return false;
     }
 

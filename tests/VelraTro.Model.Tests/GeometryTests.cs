@@ -69,6 +69,16 @@ public class GeometryTests
     }
 
     [Fact]
+    public void Point_is_empty_only_at_the_origin_without_z_and_m()
+    {
+        Assert.True(new System.Point().IsEmpty());
+        Assert.True(new System.Point(0, 0).AsBinary().ToGeometry<System.Point>().IsEmpty());
+        Assert.True(new System.Point(0, 0, double.NaN, double.NaN).IsEmpty());
+        Assert.False(new System.Point(0, 1).IsEmpty());
+        Assert.False(new System.Point(0, 0, 5).IsEmpty());
+    }
+
+    [Fact]
     public void Centroid_is_the_mean_of_the_points()
     {
         var centroid = new System.PointCollection(Square).CalculateCentroid();
