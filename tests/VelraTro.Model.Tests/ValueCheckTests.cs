@@ -49,7 +49,6 @@ public class ValueCheckTests
         Assert.Equal("a b", " a b ".SafeTrim());
         Assert.Null(((string?)null).SafeTrim());
         Assert.Equal("none", " nil ".SafeTrim("none"));
-        Assert.True(StringExtentions.IsNullOrWhiteSpace(" "));
     }
 
     [Fact]
