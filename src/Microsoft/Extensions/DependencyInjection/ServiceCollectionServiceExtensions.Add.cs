@@ -27,11 +27,18 @@ public static partial class ServiceCollectionServiceExtensions
         if (services.Any(d => d.ServiceType == serviceType && d.ImplementationType == implementationType))
             throw new InvalidOperationException($"{serviceType} is already registered with {implementationType}.");
 
-        ServiceLifetime lifetime = typeof(ITransient).IsAssignableFrom(implementationType) ? ServiceLifetime.Transient
-            : typeof(ISingleton).IsAssignableFrom(implementationType) ? ServiceLifetime.Singleton
-            : ServiceLifetime.Scoped;
-        services.Add(new ServiceDescriptor(serviceType, implementationType, lifetime));
+        services.Add(new ServiceDescriptor(serviceType, implementationType, GetLifetime(implementationType)));
 
         return services;
     }
+
+    /// <summary>
+    /// 根据实现类型获取生命周期：<see cref="ITransient"/> 为瞬时，<see cref="ISingleton"/> 为单例，否则为 Scoped<br />
+    /// Lifetime of an implementation type: transient for <see cref="ITransient"/>, singleton for <see cref="ISingleton"/>, else scoped
+    /// </summary>
+    /// <param name="implementationType">实现服务类型<br />Implementation Service type</param>
+    static ServiceLifetime GetLifetime(Type implementationType)
+        => typeof(ITransient).IsAssignableFrom(implementationType) ? ServiceLifetime.Transient
+            : typeof(ISingleton).IsAssignableFrom(implementationType) ? ServiceLifetime.Singleton
+            : ServiceLifetime.Scoped;
 }

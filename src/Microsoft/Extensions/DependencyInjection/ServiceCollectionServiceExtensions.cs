@@ -68,12 +68,7 @@ public static partial class ServiceCollectionServiceExtensions
     /// </exception>
     public static IServiceCollection TryAdd(this IServiceCollection services, Type serviceType, Type implementationType)
     {
-        if (typeof(ITransient).IsAssignableFrom(implementationType))
-            services.TryAddTransient(serviceType, implementationType);
-        else if (typeof(ISingleton).IsAssignableFrom(implementationType))
-            services.TryAddSingleton(serviceType, implementationType);
-        else
-            services.TryAddScoped(serviceType, implementationType);
+        services.TryAdd(new ServiceDescriptor(serviceType, implementationType, GetLifetime(implementationType)));
 
         return services;
     }
