@@ -64,12 +64,12 @@ public class AllowAccessAttribute : Attribute
     /// IP地址集合<br />
     /// IP Address collection
     /// </summary>
-    public virtual IEnumerable<System.Net.IPAddress> AllowIPAddress { get; private set; }
+    public virtual IEnumerable<System.Net.IPAddress> AllowIPAddress { get; private set; } = [];
 
     /// <summary>
     /// UserAgent
     /// </summary>
-    public virtual IEnumerable<ProductInfoHeaderValue> AllowUserAgent { get; private set; }
+    public virtual IEnumerable<ProductInfoHeaderValue> AllowUserAgent { get; private set; } = [];
 
     /// <summary>
     /// 构造函数

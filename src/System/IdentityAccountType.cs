@@ -30,7 +30,7 @@ public class IdentityAccountType : IEquatable<IdentityAccountType>
 
     public override bool Equals(object obj)
     {
-        return base.Equals(obj);
+        return obj is IdentityAccountType accountType && Equals(accountType);
     }
 
     public override int GetHashCode()

@@ -9,6 +9,7 @@ public class EnumTests
     {
         Assert.Equal("Female", Gender.Female.GetName());
         Assert.Equal("女", Gender.Female.GetText());
+        Assert.Equal("token 已过期", ErrorCode.TokenHasExpired.GetText());
         Assert.Equal("One", Plain.One.GetText());
         Assert.Equal(Gender.Female, "女".ToEnumByText<Gender>());
         Assert.Equal(Gender.Male, "male".ToEnum<Gender>());
@@ -38,5 +39,6 @@ public class EnumTests
         Assert.Contains(("Male", "男"), EnumHelper.GetStrValueList<Gender>().Select(v => (v.Value, v.Text)));
         Assert.Contains((2, "女"), EnumHelper.GetIntValueList<Gender>().Select(v => (v.Value, v.Text)));
         Assert.Null(EnumHelper.GetTexts<Plain>());
+        Assert.Equal(Enum.GetNames<ErrorCode>().Length, EnumHelper.GetIntValueList<ErrorCode>().Count());
     }
 }

@@ -14,6 +14,7 @@ public class TypedNameTests
         Assert.True(new MiniAppType("membercard").Equals((object)MiniAppType.MemberCard));
         Assert.True(new IdentityAccountType(" store ") == IdentityAccountType.Store);
         Assert.Equal("STORE", IdentityAccountType.Store.ToString());
+        Assert.True(object.Equals(IdentityAccountType.Merchant, new IdentityAccountType("merchant")));
 
         Assert.True(AppType.Manage != null);
         Assert.True((ClientType?)null == null);
@@ -31,6 +32,10 @@ public class TypedNameTests
         Assert.Equal([IdentityAccountType.Merchant, IdentityAccountType.Store], new AllowAccessAttribute("merchant, store；").AccountTypes);
         Assert.Equal([IdentityAccountType.Agent], new AllowAccessAttribute("agent", " ").AccountTypes);
         Assert.Null(new AllowAccessAttribute().AccountTypes);
+        var plain = new AllowAccessAttribute("store");
+        Assert.Equal(("", ""), (plain.IPAddress, plain.AllowProductInfo));
+        Assert.Empty(plain.AllowIPAddress);
+        Assert.Empty(plain.AllowUserAgent);
 
         var access = new AllowAccessAttribute { IPAddress = "127.0.0.1; not-an-ip ,::1", AllowProductInfo = "App/1.0 (bad" };
         Assert.Equal([IPAddress.Loopback, IPAddress.IPv6Loopback], access.AllowIPAddress);

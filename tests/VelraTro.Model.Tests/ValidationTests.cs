@@ -42,7 +42,7 @@ public class ValidationTests
     [Fact]
     public void Count_attributes_reject_a_negative_bound_and_use_a_given_message()
     {
-        Assert.Throws<ArgumentOutOfRangeException>(() => new MaxCountAttribute(-1));
+        Assert.StartsWith("最大数量不能小于0", Assert.Throws<ArgumentOutOfRangeException>(() => new MaxCountAttribute(-1)).Message);
         Assert.Throws<ArgumentOutOfRangeException>(() => new MinCountAttribute(-1));
         Assert.Equal("Tags: 1..3", new MaxCountAttribute(3) { ErrorMessage = "{0}: 1..{1}" }.FormatErrorMessage("Tags"));
         Assert.Equal("Tags: 1..", new MinCountAttribute(1) { ErrorMessage = "{0}: {1}.." }.FormatErrorMessage("Tags"));

@@ -101,9 +101,9 @@ public enum ErrorCode
     TokenRequired = 2003,
 
     /// <summary>
-    /// 缺少 token
+    /// token 已过期
     /// </summary>
-    [Description("缺少 token")]
+    [Description("token 已过期")]
     TokenHasExpired = 3001,
 
     /// <summary>

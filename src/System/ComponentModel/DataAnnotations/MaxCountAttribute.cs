@@ -22,7 +22,7 @@ public sealed class MaxCountAttribute : ValidationAttribute
     {
         if (maxCount < 0)
         {
-            throw new ArgumentOutOfRangeException(nameof(maxCount), L.Get("MinCountLessThan0", @"最小数量不能小于0"));
+            throw new ArgumentOutOfRangeException(nameof(maxCount), L.Get("MaxCountLessThan0", @"最大数量不能小于0"));
         }
         MaxCount = maxCount;
     }
