@@ -104,7 +104,7 @@ public static class EnumExtentions
     /// <typeparam name="TEnum">枚举类型</typeparam>
     /// <param name="helper">枚举的整数值</param>
     public static TEnum ToEnum<TEnum>(this decimal helper)
-        => helper.ToString().ToEnum<TEnum>();
+        => helper.ToString("G29", Globalization.CultureInfo.InvariantCulture).ToEnum<TEnum>();
 
     #endregion
 

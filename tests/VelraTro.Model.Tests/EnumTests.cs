@@ -15,6 +15,7 @@ public class EnumTests
         Assert.Equal(Gender.Male, "male".ToEnum<Gender>());
         Assert.Equal(Gender.Female, 2.ToEnum<Gender>());
         Assert.Equal(ErrorCode.Locked, 406m.ToEnum<ErrorCode>());
+        Assert.Equal(ErrorCode.Locked, 406.00m.ToEnum<ErrorCode>());
     }
 
     [Fact]

@@ -28,7 +28,17 @@ public class LazyConcurrentDictionary<TKey, TValue>
     /// <returns>与指定键关联的值。</returns>
     public TValue GetOrAdd(TKey key, Func<TKey, TValue> valueFactory)
     {
-        return Items.GetOrAdd(key, k => new Lazy<TValue>(() => valueFactory(k), Threading.LazyThreadSafetyMode.ExecutionAndPublication)).Value;
+        var lazy = Items.GetOrAdd(key, k => new Lazy<TValue>(() => valueFactory(k), Threading.LazyThreadSafetyMode.ExecutionAndPublication));
+        try
+        {
+            return lazy.Value;
+        }
+        catch
+        {
+            // A failed factory is not kept, so the next call for the key runs it again.
+            Items.TryRemove(new KeyValuePair<TKey, Lazy<TValue>>(key, lazy));
+            throw;
+        }
     }
 
     /// <summary>
