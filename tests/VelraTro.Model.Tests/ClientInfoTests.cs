@@ -21,6 +21,8 @@ public class ClientInfoTests
         Assert.Equal(ClientType.PC, info.ClientType);
         Assert.Equal(new Version(2, 1), info.Version);
         Assert.Null(info.BrowserInfo);
+        Assert.Equal(new Version(2, 0), new ClientInfo(Request(("Version", "2"))).Version);
+        Assert.Null(new ClientInfo(Request(("Version", "1.2.3.4.5"))).Version);
     }
 
     [Fact]

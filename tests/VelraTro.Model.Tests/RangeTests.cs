@@ -21,6 +21,9 @@ public class RangeTests
     {
         var range = new Range<int>(9, 3);
         Assert.Equal((3, 9), (range.Min, range.Max));
+        range.Min = 5;
+        range.Max = 7;
+        Assert.Equal((5, 7), (range.Min, range.Max));
 
         var cycle = new SettlementCycle(new DateTime(2026, 12, 1), new DateTime(2026, 12, 31), new DateTime(2026, 12, 1));
         Assert.Equal((new DateTime(2026, 12, 1), TimeSpan.FromDays(30)), (cycle.SettlementMonth, cycle.Duration));

@@ -45,9 +45,10 @@ namespace VelraTro.Model
 
             if (clientType.HasVal()) ClientType = new(clientType);
             if (appType.HasVal()) AppType = new(appType);
-            // System.Version's string constructor needs two to four dot-separated numbers and
-            // throws otherwise, e.g. for a header value of "2".
-            if (version.HasVal()) Version = new(version.TrimStart('v', 'V').Trim());
+            // System.Version needs two to four dot-separated numbers: a single number such as "2"
+            // reads as 2.0, and a version that still does not parse stays null.
+            version = version?.TrimStart('v', 'V').Trim();
+            if (version.HasVal() && Version.TryParse(version.Contains('.') ? version : version + ".0", out var parsed)) Version = parsed;
         }
 
         private string GetHeader(HttpRequest request, string key)

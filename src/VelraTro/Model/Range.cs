@@ -39,6 +39,7 @@ public class Range<TValue>
 
         set
         {
+            if (_values.Count > 1) _values.Remove(_values.Min);
             if (!_values.Contains(value))
             {
                 _values.Add(value);
@@ -55,6 +56,7 @@ public class Range<TValue>
 
         set
         {
+            if (_values.Count > 1) _values.Remove(_values.Max);
             if (!_values.Contains(value))
             {
                 _values.Add(value);
