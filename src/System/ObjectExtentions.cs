@@ -227,12 +227,12 @@ namespace System
 
             if (!string.IsNullOrWhiteSpace(format) && format.IndexOf("|") > 0)
             {
-                string[] len = format.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] texts = format.Split(new char[] { '|' }, StringSplitOptions.RemoveEmptyEntries);
                 if (!value)
                 {
-                    return len[1];
+                    return texts[1];
                 }
-                return len[0];
+                return texts[0];
             }
             return value.ToString();
         }

@@ -30,7 +30,7 @@ namespace VelraTro.Model
         /// string.Equals with a null argument is false.
         /// </summary>
         public bool Equals(AppType other) => Type.Equals(other?.Type, StringComparison.OrdinalIgnoreCase);
-        public override bool Equals(object obj) => obj is AppType clientType && Equals(clientType);
+        public override bool Equals(object obj) => obj is AppType appType && Equals(appType);
         public override int GetHashCode() => Type.GetHashCode();
 
         public override string ToString() => Type.ToUpper().Trim();

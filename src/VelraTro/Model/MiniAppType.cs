@@ -22,7 +22,7 @@ namespace VelraTro.Model
         }
 
         public bool Equals(MiniAppType other) => Type.Equals(other?.Type, StringComparison.OrdinalIgnoreCase);
-        public override bool Equals(object obj) => obj is MiniAppType clientType && Equals(clientType);
+        public override bool Equals(object obj) => obj is MiniAppType miniAppType && Equals(miniAppType);
         public override int GetHashCode() => Type.GetHashCode();
 
         public override string ToString() => Type.ToUpper().Trim();

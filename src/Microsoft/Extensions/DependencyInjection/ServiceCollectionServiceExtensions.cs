@@ -42,7 +42,7 @@ public static partial class ServiceCollectionServiceExtensions
     /// <returns>原始服务集合（便于链式调用）<br />Original service collection (for method chaining)</returns>
     public static IServiceCollection Scan(this IServiceCollection services, Assembly assembly)
     {
-        IEnumerable<Type>? types = assembly.ThisTypes();
+        IEnumerable<Type>? types = assembly.GetDependencyTypes();
         if (types.HasVal())
         {
             foreach (Type? type in types)
@@ -97,7 +97,7 @@ public static partial class ServiceCollectionServiceExtensions
     /// <returns>原始服务集合（便于链式调用）<br />Original service collection (for method chaining)</returns>
     public static IServiceCollection TryScan(this IServiceCollection services, Assembly assembly)
     {
-        IEnumerable<Type>? types = assembly.ThisTypes();
+        IEnumerable<Type>? types = assembly.GetDependencyTypes();
         if (types.HasVal())
         {
             foreach (Type? type in types)
@@ -133,7 +133,7 @@ public static partial class ServiceCollectionServiceExtensions
     /// 加载程序集类型时发生错误时抛出<br />
     /// Thrown when an error occurs loading assembly types
     /// </exception>
-    static IEnumerable<Type> ThisTypes(this Assembly assembly)
+    static IEnumerable<Type> GetDependencyTypes(this Assembly assembly)
         => assembly.ExportedTypes.Where(t => t.IsClass && !t.IsAbstract && typeof(IDependency).IsAssignableFrom(t));
 
     /// <summary>

@@ -61,10 +61,10 @@ public class PagingRequest : IRequest
         if (PAGE_MAX_SIZE == 0)
         {
             int _size = 0;
-            var _env = System.Configuration.ConfigurationManager.AppSettings.Get("pageMaxSize");
-            if (!string.IsNullOrWhiteSpace(_env))
+            var _setting = System.Configuration.ConfigurationManager.AppSettings.Get("pageMaxSize");
+            if (!string.IsNullOrWhiteSpace(_setting))
             {
-                _ = int.TryParse(_env, out _size);
+                _ = int.TryParse(_setting, out _size);
             }
             if (_size > 0)
             {
