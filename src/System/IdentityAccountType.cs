@@ -16,7 +16,7 @@ public class IdentityAccountType : IEquatable<IdentityAccountType>
 
     public override string ToString()
     {
-        return _accountType.ToString();
+        return _accountType;
     }
 
     public bool Equals(IdentityAccountType other)

@@ -52,18 +52,17 @@ public static class GeometryExtentions
             throw new ArgumentException("Geometry must have at least 3 coordinates to form a polygon.", nameof(geometry));
 
         List<System.Point> points = [.. geometry.Coordinates.Select(c => new System.Point(c.X, c.Y, c.Z, c.M))];
-        IList<System.Point> ps = points;
 
         if (geometry.Coordinates[0].Equals2D(geometry.Coordinates[^1]))
         {
             if (geometry.Coordinates.Length < 4)
                 throw new ArgumentException("Geometry must have at least 4 coordinates to form a polygon.", nameof(geometry));
 
-            ps.RemoveAt(ps.Count - 1);
+            points.RemoveAt(points.Count - 1);
         }
 
         System.Polygon polygon = new();
-        foreach (System.Point p in ps)
+        foreach (System.Point p in points)
         {
             polygon.Add(p);
         }

@@ -31,7 +31,7 @@ namespace VelraTro.Model
             {
                 // The non-generic success default reads key Operation_Successful, but the generic
                 // overload below reads Request_Successful, so the two default texts can differ.
-                message = (string)L.Get("Operation_Successful", "操作成功！");
+                message = L.Get("Operation_Successful", "操作成功！");
             }
             // Every success overload sets ErrorCode 0. This result has no Data, so a caller that
             // needs a payload must use the generic overload.
@@ -56,7 +56,7 @@ namespace VelraTro.Model
             if (string.IsNullOrWhiteSpace(message))
             {
                 // The key differs from the non-generic success overload's key, as noted there.
-                message = (string)L.Get("Request_Successful", "请求成功！");
+                message = L.Get("Request_Successful", "请求成功！");
             }
             // data is stored as given, even when it is null or default(TData). Only the message is
             // defaulted.
@@ -82,7 +82,7 @@ namespace VelraTro.Model
             {
                 // Same key and fallback as the generic unauthorized overload, so both produce
                 // identical default text.
-                message = (string)L.Get("Unauthorized", "未授权，已拒绝此请求。");
+                message = L.Get("Unauthorized", "未授权，已拒绝此请求。");
             }
             // ErrorCode 401 is set only on the returned object. Nothing in this method writes to
             // httpContext.Response.
@@ -99,7 +99,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Unauthorized", "未授权，已拒绝此请求。");
+                message = L.Get("Unauthorized", "未授权，已拒绝此请求。");
             }
             // Data = default gives null for reference types and the zero value for value types,
             // e.g. 0 in an ApiResult<int>.
@@ -130,7 +130,7 @@ namespace VelraTro.Model
             {
                 // The forbidden default uses key Insufficient_Permissions in both the generic and
                 // non-generic overloads.
-                message = (string)L.Get("Insufficient_Permissions", "权限不足,拒绝请求。");
+                message = L.Get("Insufficient_Permissions", "权限不足,拒绝请求。");
             }
             // 403 is set on the result only, as in the unauthorized family.
             return new ApiResult(httpContext) { ErrorCode = 403, Message = message };
@@ -146,7 +146,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Insufficient_Permissions", "权限不足,拒绝请求。");
+                message = L.Get("Insufficient_Permissions", "权限不足,拒绝请求。");
             }
             return new ApiResult<TData>(httpContext) { ErrorCode = 403, Message = message, Data = default };
         }
@@ -229,10 +229,9 @@ namespace VelraTro.Model
         {
             // exception must not be null, because reading Message on null throws
             // NullReferenceException before any result is built.
-            var message = exception.Message;
             // Routing through FailureResult(string) means an exception whose Message is blank
             // still gets the default retry text.
-            var result = httpContext.FailureResult(message);
+            var result = httpContext.FailureResult(exception.Message);
             // This overwrites the 400 set above. A BusinessException supplies its own ErrorCode
             // and any other exception gets 1001. Example: new InvalidOperationException("x")
             // yields ErrorCode 1001 with Message "x".
@@ -248,10 +247,9 @@ namespace VelraTro.Model
         /// <returns>返回一个包含响应数据的<see cref="ApiResult{TData}"/>对象</returns>
         public static ApiResult<TData> FailureResult<TData>(this HttpContext httpContext, Exception exception)
         {
-            var message = exception.Message;
             // This goes through FailureResult<TData>(string), which passes default data on, so
             // Data ends up as default(TData).
-            var result = httpContext.FailureResult<TData>(message);
+            var result = httpContext.FailureResult<TData>(exception.Message);
             // The code is chosen the same way as in the non-generic overload: a
             // BusinessException's own code wins, otherwise 1001.
             result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : 1001;
@@ -267,10 +265,9 @@ namespace VelraTro.Model
         /// <returns>返回一个<see cref="ApiResult"/>对象</returns>
         public static ApiResult<TData> FailureResult<TData>(this HttpContext httpContext, Exception exception, TData data)
         {
-            var message = exception.Message;
             // Type inference selects FailureResult<TData>(string, TData), so data is kept while
             // the message still gets the blank check.
-            var result = httpContext.FailureResult(message, data);
+            var result = httpContext.FailureResult(exception.Message, data);
             result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : 1001;
             return result;
         }
@@ -285,7 +282,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Invalid_Request_Data", "请求数据无效！");
+                message = L.Get("Invalid_Request_Data", "请求数据无效！");
             }
             // errors is assigned exactly as passed, null or empty included. Nothing is filtered
             // here, unlike the dictionary overload.
@@ -303,7 +300,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Invalid_Request_Data", "请求数据无效！");
+                message = L.Get("Invalid_Request_Data", "请求数据无效！");
             }
             // This always builds exactly one ParameterError, even when field or errorMessage is
             // null or blank.
@@ -333,7 +330,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Invalid_Request_Data", "请求数据无效！");
+                message = L.Get("Invalid_Request_Data", "请求数据无效！");
             }
             // The list stays null unless at least one usable entry is found, so a null, empty or
             // all-blank dictionary yields ParamErrors = null rather than an empty list.
@@ -377,7 +374,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Invalid_Request_Data", "请求数据无效！");
+                message = L.Get("Invalid_Request_Data", "请求数据无效！");
             }
             // The list is stored as passed, as in the non-generic list overload, and Data is left
             // at default.
@@ -396,7 +393,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Invalid_Request_Data", "请求数据无效！");
+                message = L.Get("Invalid_Request_Data", "请求数据无效！");
             }
             // This has the same single-error shape as the non-generic field overload, plus Data =
             // default.
@@ -426,7 +423,7 @@ namespace VelraTro.Model
         {
             if (string.IsNullOrWhiteSpace(message))
             {
-                message = (string)L.Get("Invalid_Request_Data", "请求数据无效！");
+                message = L.Get("Invalid_Request_Data", "请求数据无效！");
             }
             // This uses the same lazy list as the non-generic dictionary overload: it stays null
             // when no entry has both a non-blank key and a non-blank value.
