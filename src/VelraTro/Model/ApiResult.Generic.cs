@@ -118,7 +118,7 @@ public class ApiResult<TData> : ApiResult, IApiResultWithData
     public static new ApiResult<TData> FailureResult(Exception exception)
     {
         var result = ApiResult<TData>.FailureResult(exception.Message);
-        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : 1001;
+        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : (int)VelraTro.Model.ErrorCode.Exception;
         return result;
     }
 
@@ -131,7 +131,7 @@ public class ApiResult<TData> : ApiResult, IApiResultWithData
     public static new ApiResult<TData> FailureResult(Exception exception, TData? data)
     {
         var result = ApiResult<TData>.FailureResult(exception.Message, data);
-        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : 1001;
+        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : (int)VelraTro.Model.ErrorCode.Exception;
         return result;
     }
 

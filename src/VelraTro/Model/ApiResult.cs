@@ -57,7 +57,7 @@ public class ApiResult
     /// </summary>
     [System.Runtime.Serialization.IgnoreDataMember]
     [Newtonsoft.Json.JsonIgnore]
-    public virtual bool IsSuccessful => this.ErrorCode == 0;
+    public virtual bool IsSuccessful => this.ErrorCode == (int)VelraTro.Model.ErrorCode.Success;
 
 
     /// <summary>
@@ -72,7 +72,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 0,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Success,
             Message = message
         };
     }
@@ -100,7 +100,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 0,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Success,
             Message = message,
             Data = data
         };
@@ -129,7 +129,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 401,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Unauthorized,
             Message = message
         };
     }
@@ -146,7 +146,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 401,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Unauthorized,
             Message = message,
             Data = default
         };
@@ -182,7 +182,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 403,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Forbidden,
             Message = message
         };
     }
@@ -199,7 +199,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 403,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Forbidden,
             Message = message,
             Data = default
         };
@@ -235,7 +235,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 400,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Fail,
             Message = message
         };
     }
@@ -263,7 +263,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 400,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.Fail,
             Message = message,
             Data = data
         };
@@ -295,7 +295,7 @@ public class ApiResult
     public static ApiResult FailureResult(Exception exception)
     {
         var result = ApiResult.FailureResult(exception.Message);
-        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : 1001;
+        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : (int)VelraTro.Model.ErrorCode.Exception;
         return result;
     }
 
@@ -307,7 +307,7 @@ public class ApiResult
     public static ApiResult<TData> FailureResult<TData>(Exception exception)
     {
         var result = ApiResult.FailureResult<TData>(exception.Message);
-        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : 1001;
+        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : (int)VelraTro.Model.ErrorCode.Exception;
         return result;
     }
 
@@ -320,7 +320,7 @@ public class ApiResult
     public static ApiResult<TData> FailureResult<TData>(Exception exception, TData? data)
     {
         var result = ApiResult.FailureResult<TData>(exception.Message, data);
-        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : 1001;
+        result.ErrorCode = exception is BusinessException be ? be.ErrorCode : (int)VelraTro.Model.ErrorCode.Exception;
         return result;
     }
 
@@ -337,7 +337,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 2002,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.ParameterInvalid,
             Message = message,
             ParamErrors = errors
         };
@@ -357,7 +357,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 2002,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.ParameterInvalid,
             Message = message,
             ParamErrors = new List<ParameterError>
             {
@@ -402,7 +402,7 @@ public class ApiResult
 
         return new ApiResult
         {
-            ErrorCode = 2002,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.ParameterInvalid,
             Message = message,
             ParamErrors = paramErrors
         };
@@ -422,7 +422,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 2002,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.ParameterInvalid,
             Message = message,
             ParamErrors = errors,
             Data = default
@@ -444,7 +444,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 2002,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.ParameterInvalid,
             Message = message,
             ParamErrors = new List<ParameterError>
             {
@@ -491,7 +491,7 @@ public class ApiResult
 
         return new ApiResult<TData>
         {
-            ErrorCode = 2002,
+            ErrorCode = (int)VelraTro.Model.ErrorCode.ParameterInvalid,
             Message = message,
             ParamErrors = paramErrors,
             Data = default

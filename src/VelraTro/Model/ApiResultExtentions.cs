@@ -35,7 +35,7 @@ namespace VelraTro.Model
             }
             // Every success overload sets ErrorCode 0. This result has no Data, so a caller that
             // needs a payload must use the generic overload.
-            return new ApiResult(httpContext) { ErrorCode = 0, Message = message };
+            return new ApiResult(httpContext) { ErrorCode = (int)ErrorCode.Success, Message = message };
         }
         /// <summary>
         /// 返回操作成功的结果
@@ -60,7 +60,7 @@ namespace VelraTro.Model
             }
             // data is stored as given, even when it is null or default(TData). Only the message is
             // defaulted.
-            return new ApiResult<TData>(httpContext) { ErrorCode = 0, Message = message, Data = data };
+            return new ApiResult<TData>(httpContext) { ErrorCode = (int)ErrorCode.Success, Message = message, Data = data };
         }
         /// <summary>
         /// 返回操作成功的结果
@@ -86,7 +86,7 @@ namespace VelraTro.Model
             }
             // ErrorCode 401 is set only on the returned object. Nothing in this method writes to
             // httpContext.Response.
-            return new ApiResult(httpContext) { ErrorCode = 401, Message = message };
+            return new ApiResult(httpContext) { ErrorCode = (int)ErrorCode.Unauthorized, Message = message };
         }
         /// <summary>
         /// 返回未授权访问的结果
@@ -103,7 +103,7 @@ namespace VelraTro.Model
             }
             // Data = default gives null for reference types and the zero value for value types,
             // e.g. 0 in an ApiResult<int>.
-            return new ApiResult<TData>(httpContext) { ErrorCode = 401, Message = message, Data = default };
+            return new ApiResult<TData>(httpContext) { ErrorCode = (int)ErrorCode.Unauthorized, Message = message, Data = default };
         }
         /// <summary>
         /// 返回未授权访问的结果
@@ -133,7 +133,7 @@ namespace VelraTro.Model
                 message = L.Get("Insufficient_Permissions", "权限不足,拒绝请求。");
             }
             // 403 is set on the result only, as in the unauthorized family.
-            return new ApiResult(httpContext) { ErrorCode = 403, Message = message };
+            return new ApiResult(httpContext) { ErrorCode = (int)ErrorCode.Forbidden, Message = message };
         }
         /// <summary>
         /// 返回访问被拒绝的结果
@@ -148,7 +148,7 @@ namespace VelraTro.Model
             {
                 message = L.Get("Insufficient_Permissions", "权限不足,拒绝请求。");
             }
-            return new ApiResult<TData>(httpContext) { ErrorCode = 403, Message = message, Data = default };
+            return new ApiResult<TData>(httpContext) { ErrorCode = (int)ErrorCode.Forbidden, Message = message, Data = default };
         }
         /// <summary>
         /// 返回访问被拒绝的结果
@@ -179,7 +179,7 @@ namespace VelraTro.Model
             }
             // 400 is only a starting code: the Exception overloads below overwrite it after this
             // returns.
-            return new ApiResult(httpContext) { ErrorCode = 400, Message = message };
+            return new ApiResult(httpContext) { ErrorCode = (int)ErrorCode.Fail, Message = message };
         }
         /// <summary>
         /// 返回请求失败的结果，无响应数据
@@ -204,7 +204,7 @@ namespace VelraTro.Model
                 message = "请求失败，请重试";
             }
             // data can carry output alongside the failure and is passed through unchanged.
-            return new ApiResult<TData>(httpContext) { ErrorCode = 400, Message = message, Data = data };
+            return new ApiResult<TData>(httpContext) { ErrorCode = (int)ErrorCode.Fail, Message = message, Data = data };
         }
         /// <summary>
         /// 返回请求失败的结果，无响应数据
@@ -235,7 +235,7 @@ namespace VelraTro.Model
             // This overwrites the 400 set above. A BusinessException supplies its own ErrorCode
             // and any other exception gets 1001. Example: new InvalidOperationException("x")
             // yields ErrorCode 1001 with Message "x".
-            result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : 1001;
+            result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : (int)ErrorCode.Exception;
             return result;
         }
         /// <summary>
@@ -252,7 +252,7 @@ namespace VelraTro.Model
             var result = httpContext.FailureResult<TData>(exception.Message);
             // The code is chosen the same way as in the non-generic overload: a
             // BusinessException's own code wins, otherwise 1001.
-            result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : 1001;
+            result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : (int)ErrorCode.Exception;
             return result;
         }
         /// <summary>
@@ -268,7 +268,7 @@ namespace VelraTro.Model
             // Type inference selects FailureResult<TData>(string, TData), so data is kept while
             // the message still gets the blank check.
             var result = httpContext.FailureResult(exception.Message, data);
-            result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : 1001;
+            result.ErrorCode = exception is BusinessException businessException ? businessException.ErrorCode : (int)ErrorCode.Exception;
             return result;
         }
         /// <summary>
@@ -286,7 +286,7 @@ namespace VelraTro.Model
             }
             // errors is assigned exactly as passed, null or empty included. Nothing is filtered
             // here, unlike the dictionary overload.
-            return new ApiResult(httpContext) { ErrorCode = 2002, Message = message, ParamErrors = errors };
+            return new ApiResult(httpContext) { ErrorCode = (int)ErrorCode.ParameterInvalid, Message = message, ParamErrors = errors };
         }
         /// <summary>
         /// 返回无效请求的结果
@@ -306,7 +306,7 @@ namespace VelraTro.Model
             // null or blank.
             return new ApiResult(httpContext)
             {
-                ErrorCode = 2002,
+                ErrorCode = (int)ErrorCode.ParameterInvalid,
                 Message = message,
                 ParamErrors = new List<ParameterError>()
                 {
@@ -360,7 +360,7 @@ namespace VelraTro.Model
             }
             // ErrorCode 2002 is shared by every invalid-input overload, whichever way the errors
             // were supplied.
-            return new ApiResult(httpContext) { ErrorCode = 2002, Message = message, ParamErrors = parameterErrors };
+            return new ApiResult(httpContext) { ErrorCode = (int)ErrorCode.ParameterInvalid, Message = message, ParamErrors = parameterErrors };
         }
         /// <summary>
         /// 返回无效请求的结果
@@ -378,7 +378,7 @@ namespace VelraTro.Model
             }
             // The list is stored as passed, as in the non-generic list overload, and Data is left
             // at default.
-            return new ApiResult<TData>(httpContext) { ErrorCode = 2002, Message = message, ParamErrors = errors, Data = default };
+            return new ApiResult<TData>(httpContext) { ErrorCode = (int)ErrorCode.ParameterInvalid, Message = message, ParamErrors = errors, Data = default };
         }
         /// <summary>
         /// 返回无效请求的结果
@@ -399,7 +399,7 @@ namespace VelraTro.Model
             // default.
             return new ApiResult<TData>(httpContext)
             {
-                ErrorCode = 2002,
+                ErrorCode = (int)ErrorCode.ParameterInvalid,
                 Message = message,
                 ParamErrors = new List<ParameterError>()
                 {
@@ -444,7 +444,7 @@ namespace VelraTro.Model
                 }
             }
             // Whatever survives the filter is returned with ErrorCode 2002 and no payload.
-            return new ApiResult<TData>(httpContext) { ErrorCode = 2002, Message = message, ParamErrors = parameterErrors, Data = default };
+            return new ApiResult<TData>(httpContext) { ErrorCode = (int)ErrorCode.ParameterInvalid, Message = message, ParamErrors = parameterErrors, Data = default };
         }
         /// <summary>
         /// 返回无效请求的结果
